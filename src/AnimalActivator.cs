@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class AnimalActivator : MonoBehaviour
+{
+	public static AnimalActivator aa;
+	public GameObject[] animal;
+
+	void Awake()
+	{
+		aa = this;
+	}
+}
